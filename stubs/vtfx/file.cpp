@@ -46,7 +46,7 @@ void Database::io(Archive& a) {
     int type = a.reading ? 0 : blocks[i]->type;
     a(type);
     if (a.reading) {
-      Block* b = type >= 0 && type < ILLEGAL ? makeBlock(BlockType(type)) : nullptr;
+      Block* b = type >= 0 && type < ILLEGAL && blockMakers[type] ? blockMakers[type]() : nullptr;
       if (!b) { a.ok = false; return; }
       blocks.push_back(b);
     }

@@ -89,6 +89,8 @@ struct Archive {
     if (reading) s.resize(n);
     raw(s.data(), n);
   }
+  template <class T>
+  auto io(T& v) -> decltype(v.io(*this)) { v.io(*this); }
   template <class A, class B>
   void io(std::pair<A, B>& p) { io(p.first), io(p.second); }
   template <class T>
@@ -132,8 +134,31 @@ struct Block : RefCounted {
   virtual void io(Archive& a) = 0;  // the kind's whole state, saved or loaded
 };
 
-// Makes an empty block of a kind, for loading it from a file.
-Block* makeBlock(BlockType type);
+// Makes an empty block of a kind, for loading it from a file; each kind registers its maker.
+using BlockMaker = Block* (*)();
+extern BlockMaker blockMakers[ILLEGAL];
+struct RegisterBlock {
+  RegisterBlock(BlockType type, BlockMaker make) { blockMakers[type] = make; }
+};
+
+// The entries that every block kind has. A kind T names its BlockType as T::kind.
+#define BLOCK_ENTRIES(T)                                                                          \
+  static RegisterBlock register##T(T::kind, []() -> Block* { return new T(); });                  \
+  API Block* T##_SWIGUpcast(T* p) { return p; }                                                   \
+  API void delete_##T(T* p) { release(p); }                                                       \
+  API T* T##_castFromBaseClass(Block* b) { return guard([&] { return cast<T>(&ref(b, "baseClass")); }); }
+
+// The checkValidity entry of the kinds whose wrapper overrides it.
+#define VALIDITY_ENTRY(T) \
+  API unsigned T##_checkValidity(T* p) { return guard([&] { return ref(p).valid(); }); }
+
+// Whole items of dim values each, with ids one per item exactly where the block has ids.
+inline bool wholeItems(size_t values, size_t dim, const IntArr* ids, bool withIds) {
+  return dim && values % dim == 0 && (ids != nullptr) == withIds && (!ids || ids->size() == values / dim);
+}
+
+// True where no id stands twice.
+bool distinct(IntArr ids);
 
 template <class T>
 T* cast(Block* b) {
