@@ -19,6 +19,18 @@ static class Vtfx {
     return file;
   }
 
+  public static IntArr Ints(params int[] values) {
+    var a = new IntArr();
+    foreach (int v in values) a.push_back(v);
+    return a;
+  }
+
+  public static int[] Read(IntArr a) {
+    var v = new int[a.size()];
+    for (uint i = 0; i < v.Length; i++) v[i] = a.get(i);
+    return v;
+  }
+
   // Writes the blocks into one database of a new file, then opens the file again.
   public static Database WriteAndReopen(params Block[] blocks) {
     string path = TempPath();
