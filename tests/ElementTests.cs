@@ -169,6 +169,7 @@ public class ElementTests {
     Assert.False(e.addPolyhedronElements(Ints(1, 2, 3, 4), Ints(4), Ints(1), Ints(3), Ints(1, 2)));
     Assert.False(e.addPolyhedronElements(Ints(1, 2, 3, 4), Ints(4), Ints(1), Ints(3), Ints(1, 2, 9)));
     Assert.True(e.addElements(Type.TRIANGLES, Ints(0, 1, 2)));
+    Assert.False(e.elementGroup(1, new IntArr(), new IntArr()));
     Assert.False(e.checkValidity());
 
     var file = Create(TempPath());

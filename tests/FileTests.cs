@@ -114,6 +114,7 @@ public class FileTests {
     string other = Vtfx.TempPath();
     System.IO.File.WriteAllText(other, "not a model");
     Assert.False(File.isVTFxFile(new Str(other)));
+    Assert.False(new File().open(new Str(other)));
     Assert.False(File.isVTFxFile(new Str(other + ".missing")));
   }
 

@@ -1,6 +1,7 @@
 // Stand-in for the native VTFx library: the block kinds of states, cross-sections, geometry,
 // results and sets, each with its rules and with the one routine (io) that saves and loads its
-// whole state. Nodes and elements are in elements.cpp.
+// whole state. Nodes and elements are in elements.cpp. The kinds made without a block id
+// (state info, geometry, geometry info) have block id 1.
 #include <algorithm>
 #include "file.h"
 

@@ -1,6 +1,6 @@
 // Stand-in for the native VTFx library: the component, the exception callbacks, the reference
 // counting and the plain kinds (text, arrays, vectors, matrices, images, property sets).
-#include "vtfx.h"
+#include "file.h"
 
 typedef void (*ExceptionCallback)(const char* message, const char* paramName);
 static ExceptionCallback callbacks[3];
@@ -70,8 +70,6 @@ API Mat4d* new_Mat4d() { return new Mat4d; }
 API void delete_Mat4d(Mat4d* p) { delete p; }
 API double Mat4d_rowCol(Mat4d* p, unsigned row, unsigned col) { return guard([&] { return cell(p, row, col); }); }
 API void Mat4d_setRowCol(Mat4d* p, unsigned row, unsigned col, double v) { guard([&] { cell(p, row, col) = v; }); }
-
-#include "file.h"
 
 API RefCounted* Image_SWIGUpcast(Image* p) { return p; }
 API Image* new_Image(unsigned width, unsigned height) { return new Image(width, height); }
