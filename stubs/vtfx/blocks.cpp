@@ -12,8 +12,6 @@ bool distinct(IntArr ids) {
   return std::adjacent_find(ids.begin(), ids.end()) == ids.end();
 }
 
-static IntArr* newIntArr(const IntArr& v) { return new IntArr(v); }
-
 // ---- StateInfoBlock: the states (id, name, reference value) and groups of states.
 struct StateInfoBlock : Block {
   static constexpr BlockType kind = STATEINFO;
@@ -72,7 +70,7 @@ API unsigned StateInfoBlock_groupCount(StateInfoBlock* b) { return guard([&] { r
 API int StateInfoBlock_groupId(StateInfoBlock* b, unsigned i) { return guard([&] { return at(ref(b).groups, i).id; }); }
 API Str* StateInfoBlock_groupName(StateInfoBlock* b, unsigned i) { return guard([&] { return newStr(at(ref(b).groups, i).name); }); }
 API IntArr* StateInfoBlock_groupStateIds(StateInfoBlock* b, unsigned i) {
-  return guard([&] { return newIntArr(at(ref(b).groups, i).stateIds); });
+  return guard([&] { return new IntArr(at(ref(b).groups, i).stateIds); });
 }
 API unsigned StateInfoBlock_StateCount_get(StateInfoBlock* b) { return guard([&] { return unsigned(ref(b).states.size()); }); }
 
@@ -159,7 +157,7 @@ static unsigned addGeometry(GeometryBlock* b, unsigned g, int id, const int* sta
 }
 API GeometryBlock* new_GeometryBlock(unsigned n) { return new GeometryBlock(n); }
 API unsigned GeometryBlock_partCount(GeometryBlock* b, unsigned g, unsigned s) { return guard([&] { return unsigned(ref(b).read(g, s).size()); }); }
-API IntArr* GeometryBlock_elementBlockIds(GeometryBlock* b, unsigned g, unsigned s) { return guard([&] { return newIntArr(ref(b).read(g, s)); }); }
+API IntArr* GeometryBlock_elementBlockIds(GeometryBlock* b, unsigned g, unsigned s) { return guard([&] { return new IntArr(ref(b).read(g, s)); }); }
 API unsigned GeometryBlock_setElementBlocks(GeometryBlock* b, unsigned g, IntArr* ids, IntArr* parts) { return setGeometry(b, g, ids, nullptr, parts); }
 API unsigned GeometryBlock_addElementBlock(GeometryBlock* b, unsigned g, int id, int part) { return addGeometry(b, g, id, nullptr, part); }
 API unsigned GeometryBlock_setElementBlocksForState(GeometryBlock* b, unsigned g, IntArr* ids, int stateId, IntArr* parts) {
@@ -234,7 +232,7 @@ struct ResultBlock : ResultLists {
 BLOCK_ENTRIES(ResultBlock)
 VALIDITY_ENTRY(ResultBlock)
 API ResultBlock* new_ResultBlock(int id, int type, int mapping) { return new ResultBlock(id, type, mapping); }
-API IntArr* ResultBlock_resultValuesBlocks(ResultBlock* b, unsigned s) { return guard([&] { return newIntArr(ref(b).lists.byIndex(s)); }); }
+API IntArr* ResultBlock_resultValuesBlocks(ResultBlock* b, unsigned s) { return guard([&] { return new IntArr(ref(b).lists.byIndex(s)); }); }
 API unsigned ResultBlock_setResultValuesBlocks__SWIG_0(ResultBlock* b, IntArr* ids, int stateId) { return guard([&] { return ref(b).set(ids, &stateId); }); }
 API unsigned ResultBlock_setResultValuesBlocks__SWIG_1(ResultBlock* b, IntArr* ids) { return guard([&] { return ref(b).set(ids, nullptr); }); }
 API unsigned ResultBlock_addResultValuesBlock__SWIG_0(ResultBlock* b, int id, int stateId) { return guard([&] { return ref(b).add(id, &stateId); }); }
@@ -288,7 +286,7 @@ BLOCK_ENTRIES(TransformationResultBlock)
 VALIDITY_ENTRY(TransformationResultBlock)
 using TRB = TransformationResultBlock;
 API TRB* new_TransformationResultBlock(int id) { return new TRB(id); }
-API IntArr* TransformationResultBlock_transformationResultValuesBlocks(TRB* b, unsigned s) { return guard([&] { return newIntArr(ref(b).lists.byIndex(s)); }); }
+API IntArr* TransformationResultBlock_transformationResultValuesBlocks(TRB* b, unsigned s) { return guard([&] { return new IntArr(ref(b).lists.byIndex(s)); }); }
 API int TransformationResultBlock_transformationResultValuesBlockCount(TRB* b, unsigned s) { return guard([&] { return int(ref(b).lists.byIndex(s).size()); }); }
 API unsigned TransformationResultBlock_addTransformationResultValuesBlock__SWIG_0(TRB* b, int id, int stateId) { return guard([&] { return ref(b).add(id, &stateId); }); }
 API unsigned TransformationResultBlock_addTransformationResultValuesBlock__SWIG_1(TRB* b, int id) { return guard([&] { return ref(b).add(id, nullptr); }); }
@@ -338,7 +336,7 @@ API unsigned ResultValuesBlock_setMapToBlockId(RVB* b, int id, int type) {
     return true;
   });
 }
-API IntArr* ResultValuesBlock_mapToItemIds(RVB* b) { return guard([&] { return newIntArr(ref(b).ids); }); }
+API IntArr* ResultValuesBlock_mapToItemIds(RVB* b) { return guard([&] { return new IntArr(ref(b).ids); }); }
 API FloatArr* ResultValuesBlock_resultValues(RVB* b) { return guard([&] { return new FloatArr(ref(b).values); }); }
 API unsigned ResultValuesBlock_setResultValues__SWIG_0(RVB* b, FloatArr* v, IntArr* ids) {
   return guard([&] { return ref(b).set(ref(v, "resultValues"), &ref(ids, "mapToItemIds")); });
