@@ -125,5 +125,16 @@ public class ResultTests {
     Assert.False(s.checkValidity());
     Assert.True(s.addResultValuesBlock(1));
     Assert.True(s.checkValidity());
+
+    // Name and Matrix hand back copies: disposing them leaves the block's own values whole.
+    s.Name = new Str("Heat");
+    var t = new TransformationResultBlock(3) { Name = new Str("Motion") };
+    var m = new Mat4d();
+    m.setRowCol(0, 3, 5.0);
+    var tv = new TransformationResultValuesBlock(4) { Matrix = m };
+    for (int i = 0; i < 2; i++) { s.Name.Dispose(); t.Name.Dispose(); tv.Matrix.Dispose(); }
+    Assert.Equal("Heat", s.Name.ToString());
+    Assert.Equal("Motion", t.Name.ToString());
+    Assert.Equal(5.0, tv.Matrix.rowCol(0, 3));
   }
 }
